@@ -329,9 +329,7 @@ public class General : MonoBehaviour {
 					PlayerPrefs.SetInt ("Level02", 1);
 					CashOnDeliveryLabel.text = "50   USD";
 					if (Once == false) {
-						// Level 01 overwrites CASH with 50 instead of adding, so replaying it
-						// resets the saved total.
-						PlayerPrefs.SetInt ("CASH", 50);
+						PlayerPrefs.SetInt ("CASH", PlayerPrefs.GetInt ("CASH") + 50);
 						Debug.Log (PlayerPrefs.GetInt ("CASH"));
 						Once = true;
 

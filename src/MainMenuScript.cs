@@ -150,12 +150,14 @@ public class MainMenuScript : MonoBehaviour
         // Each key is a placement id, and false means no custom event listeners for that
         // placement. The keys are copied into the array that Vungle.init expects.
         dictionary.Add("YOUR_PLACEMENT_ID", false);
+        dictionary.Add("VUNGLE_PLACEMENT_ID", false);
         //For each key/value pair Vungle (false = no custom EventListeners for the placement)
         string[] array = new string[dictionary.Keys.Count];
         dictionary.Keys.CopyTo(array, 0);
         // Replace the below "YOUR_APP_ID" with your App ID from the Vungle Dashboard
         Vungle.init("YOUR_APP_ID", array);
         Vungle.loadAd("YOUR_PLACEMENT_ID");
+        Vungle.loadAd("VUNGLE_PLACEMENT_ID");
 
         // Runs after the ad SDKs are set up, so the main-menu banner is requested after initAdmob.
         if (WTF)
@@ -792,7 +794,7 @@ public class MainMenuScript : MonoBehaviour
 		if (VehicleCounter == 0) {
 			SelectedVehicle = 0;
 			VehicleCounter = 100;
-			PlayerPrefs.SetInt ("SelectedGun", 0);
+			PlayerPrefs.SetInt ("SelectedVehicle", 0);
             Vehicle[0].SetActive(false);
             Vehicle[1].SetActive(false);
             Vehicle[2].SetActive(false);
@@ -836,14 +838,14 @@ public class MainMenuScript : MonoBehaviour
 					Cash -= 1000;
 					PlayerPrefs.SetInt ("CASH", Cash);
 					PlayerPrefs.SetInt ("VEHICLE3", 1);
-				    SelectedVehicle = 1;
+				    SelectedVehicle = 2;
 				} else {
 					errorMessage.enabled = true;
 					errorMessage.text = "You Dont Have Enough Money To Buy This Vehicle";
 				}
 			} else {
-                SelectedVehicle = 1;
-                PlayerPrefs.SetInt ("SelectedVehicle", 1);
+                SelectedVehicle = 2;
+                PlayerPrefs.SetInt ("SelectedVehicle", 2);
 				VehicleCounter = 100;
                 Vehicle[0].SetActive(false);
                 Vehicle[1].SetActive(false);
@@ -863,7 +865,7 @@ public class MainMenuScript : MonoBehaviour
                 Cash -= 1500;
                 PlayerPrefs.SetInt("CASH", Cash);
                 PlayerPrefs.SetInt("VEHICLE4", 1);
-                SelectedVehicle = 1;
+                SelectedVehicle = 3;
             }
             else
             {
@@ -873,8 +875,8 @@ public class MainMenuScript : MonoBehaviour
         }
         else
         {
-            SelectedVehicle = 1;
-            PlayerPrefs.SetInt("SelectedVehicle", 1);
+            SelectedVehicle = 3;
+            PlayerPrefs.SetInt("SelectedVehicle", 3);
             VehicleCounter = 100;
             Vehicle[0].SetActive(false);
             Vehicle[1].SetActive(false);
