@@ -1,7 +1,7 @@
 // Stand-ins for the five ad SDKs: the AdMob plugin, Unity Ads, Heyzap, StartApp and Vungle.
 // No network is reached. A load or fetch (Unity Ads: its initialize) makes that network's ad ready
-// and a show uses it up; each prints one line naming the network. AdMob banners are kept by name, and a line is
-// printed only when showing or removing one changes what is on screen.
+// and a show uses it up; each prints one line naming the network. AdMob banners are kept by name,
+// and a line is printed only when showing or removing one changes what is on screen.
 using System;
 using System.Collections.Generic;
 

@@ -187,9 +187,10 @@ namespace UnityEngine
 		/// <summary>Prints the message, collapsing a run of the same message into its first line.</summary>
 		public static void Log (object message)
 		{
-			if (Convert.ToString (message) != last)
-				Console.WriteLine (message);
-			last = Convert.ToString (message);
+			string text = Convert.ToString (message);
+			if (text != last)
+				Console.WriteLine (text);
+			last = text;
 		}
 	}
 
