@@ -83,11 +83,8 @@ public class ContainerFinalCollider : MonoBehaviour {
 
 	void OnTriggerExit(Collider col){
 		if (col.gameObject.tag == "Player") {
-			// Loading is cancelled only if the truck exits faster than 5. Exiting at a speed
-			// between 3 and 5 leaves _isLoad true.
-			if (PlayerVehicle.GetComponent<RCC_CarControllerV3> ().speed > 5) {
-				_isLoad = false;
-			}
+			// Leaving the zone at any speed cancels loading.
+			_isLoad = false;
 		}
 	}
 }

@@ -216,19 +216,19 @@ public class General : MonoBehaviour {
 	void Update(){
 
 		// This is reapplied every frame from PlayerPrefs, so a SwitchControl change takes effect
-		// on the next frame. Code 1 shows the SteeringControl object but sets the accelerometer
-		// flag. Code 2 sets the steering-wheel flag.
+		// on the next frame. As in Start, code 1 is the steering wheel, 2 the buttons and 3 the
+		// gyro (accelerometer).
 		if (PlayerPrefs.GetInt ("Control") == 1) {
-			RCC_Settings.Instance.useAccelerometerForSteering = true;
-			RCC_Settings.Instance.useSteeringWheelForSteering = false;
-		}
-		if (PlayerPrefs.GetInt ("Control") == 2) {
 			RCC_Settings.Instance.useAccelerometerForSteering = false;
 			RCC_Settings.Instance.useSteeringWheelForSteering = true;
 		}
+		if (PlayerPrefs.GetInt ("Control") == 2) {
+			RCC_Settings.Instance.useAccelerometerForSteering = false;
+			RCC_Settings.Instance.useSteeringWheelForSteering = false;
+		}
 
 		if (PlayerPrefs.GetInt ("Control") == 3) {
-			RCC_Settings.Instance.useAccelerometerForSteering = false;
+			RCC_Settings.Instance.useAccelerometerForSteering = true;
 			RCC_Settings.Instance.useSteeringWheelForSteering = false;
 		}
 
@@ -280,11 +280,11 @@ public class General : MonoBehaviour {
 				GameCompleteRightPanel.PlayForward ();
 				GameCompleteLeftPanel.PlayForward ();
 				GameCompleteBottomPanel.PlayForward ();
-                // The top banner is removed before a medium rectangle is shown in the same
+                // Once, the top banner is removed before a medium rectangle is shown in the same
                 // "defaultBanner" slot.
-                admob.Admob.Instance().removeBanner("defaultBanner");
                 if (AdBool == false)
                 {
+                    admob.Admob.Instance().removeBanner("defaultBanner");
                     admob.Admob.Instance().showBannerRelative(admob.AdSize.MediumRectangle, admob.AdPosition.MIDDLE_LEFT, 0, "defaultBanner");
 
                     // On completion the networks are tried in this order: Vungle, AdMob, Unity
@@ -570,9 +570,9 @@ public class General : MonoBehaviour {
 				GameOverTopPanel.PlayForward ();
 				GameOverBottomPanel1.PlayForward ();
 				GameOverBottomPanel2.PlayForward ();
-                admob.Admob.Instance().removeBanner("defaultBanner");
                 if (AdBool == false)
                 {
+                    admob.Admob.Instance().removeBanner("defaultBanner");
                     admob.Admob.Instance().showBannerRelative(admob.AdSize.MediumRectangle, admob.AdPosition.MIDDLE_LEFT, 0, "defaultBanner");
                     // Game over tries Heyzap first, then AdMob, Unity Ads, Vungle, and finally
                     // StartApp.

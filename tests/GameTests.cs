@@ -271,7 +271,7 @@ public class GameTests
 	public void G3_SwitchControlCyclesAndSetsTheSteering ()
 	{
 		Fresh (1);
-		var steps = new[] { (3, false, false), (1, true, false), (2, false, true), (3, false, false) };
+		var steps = new[] { (3, true, false), (1, false, true), (2, false, false), (3, true, false) };
 		foreach (var (control, accelerometer, steeringWheel) in steps) {
 			Run ("click SwitchControl", "wait 0.02");
 			Assert.Equal (control, PlayerPrefs.GetInt ("Control"));
@@ -317,7 +317,9 @@ public class GameTests
 		General._GameComplete = true;
 		Run ("wait 2.9");
 		Assert.False (Level.GameCompletePanel.playedForward);
-		Assert.Single (Run ("wait 2").Split ('\n'), line => line.EndsWith ("ad shown"));
+		string[] printed = Run ("wait 2").Split ('\n');
+		Assert.Single (printed, line => line.EndsWith ("ad shown"));
+		Assert.EndsWith ("shown MediumRectangle MIDDLE_LEFT", printed.Last (line => line.Contains ("banner")));
 		Assert.True (Level.GameCompletePanel.playedForward && Level.GameCompleteTopPanel.playedForward && Level.GameCompleteBottomPanel.playedForward);
 		Assert.Equal (1, PlayerPrefs.GetInt ("Level02"));
 		Assert.Equal ("50   USD", Level.CashOnDeliveryLabel.text);
@@ -337,7 +339,9 @@ public class GameTests
 		Level.GamePlayTimer = 0.01f;
 		Run ("wait 2.9");
 		Assert.False (Level.GameOverPanel.playedForward);
-		Assert.Single (Run ("wait 2").Split ('\n'), line => line.EndsWith ("ad shown"));
+		string[] printed = Run ("wait 2").Split ('\n');
+		Assert.Single (printed, line => line.EndsWith ("ad shown"));
+		Assert.EndsWith ("shown MediumRectangle MIDDLE_LEFT", printed.Last (line => line.Contains ("banner")));
 		Assert.True (Level.GameOverPanel.playedForward && Level.GameOverTopPanel.playedForward && Level.GameOverBottomPanel2.playedForward);
 		Assert.False (Level.GameCompletePanel.playedForward);
 	}
@@ -413,9 +417,7 @@ public class GameTests
 		Fresh (1);
 		Run ("speed 4", "enter", "wait 1");
 		Assert.False (Engine.zone._isLoad);
-		Run ("speed 3", "wait 2", "speed 5", "leave");
-		Assert.True (Engine.zone._isLoad);
-		Run ("enter", "wait 0.02", "speed 6", "leave", "wait 1");
+		Run ("speed 3", "wait 2", "speed 5", "leave", "wait 1");
 		Assert.False (Engine.zone._isLoad);
 		Assert.Equal (1, Engine.zone.Timer, 1);
 		Assert.Equal (0.2f, Engine.zone.ProgressBar.fillAmount, 1);
