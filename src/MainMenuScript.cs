@@ -41,7 +41,7 @@ public class MainMenuScript : MonoBehaviour
 	/// Stays true unless Start is opening straight on the levels page. When true, Start shows the
 	/// bottom-left medium-rectangle banner at the end.
 	/// </summary>
-	bool WTF;
+	bool ShowMenuBanner;
 
 	/// <summary>
 	/// Every panel starts hidden except the main panel, and all four garage vehicles are switched
@@ -50,7 +50,7 @@ public class MainMenuScript : MonoBehaviour
 	/// </summary>
 	void Start ()
 	{
-		WTF = true;
+		ShowMenuBanner = true;
 		// Clears any banner left over from the previous scene before this scene picks which banner
 		// to show.
 		admob.Admob.Instance().removeBanner("defaultBanner");
@@ -113,7 +113,7 @@ public class MainMenuScript : MonoBehaviour
 			Ten.PlayForward ();
 			LockWidgetTwoToTen.PlayForward ();
 			General._Next = false;
-			WTF = false;
+			ShowMenuBanner = false;
 
 
 			
@@ -160,7 +160,7 @@ public class MainMenuScript : MonoBehaviour
         Vungle.loadAd("VUNGLE_PLACEMENT_ID");
 
         // Runs after the ad SDKs are set up, so the main-menu banner is requested after initAdmob.
-        if (WTF)
+        if (ShowMenuBanner)
 		{
 			//show banner
 			admob.Admob.Instance ().showBannerRelative (admob.AdSize.MediumRectangle, admob.AdPosition.BOTTOM_LEFT, 0, "defaultBanner");
