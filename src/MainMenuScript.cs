@@ -146,16 +146,16 @@ public class MainMenuScript : MonoBehaviour
         StartApp.StartAppWrapper.showSplash();
 
         // Add the IDs in the Vungle Dashboard for the placements you have created
-        Dictionary<string, bool> dictionary = new Dictionary<string, bool>();
+        Dictionary<string, bool> placements = new Dictionary<string, bool>();
         // Each key is a placement id, and false means no custom event listeners for that
         // placement. The keys are copied into the array that Vungle.init expects.
-        dictionary.Add("YOUR_PLACEMENT_ID", false);
-        dictionary.Add("VUNGLE_PLACEMENT_ID", false);
+        placements.Add("YOUR_PLACEMENT_ID", false);
+        placements.Add("VUNGLE_PLACEMENT_ID", false);
         //For each key/value pair Vungle (false = no custom EventListeners for the placement)
-        string[] array = new string[dictionary.Keys.Count];
-        dictionary.Keys.CopyTo(array, 0);
+        string[] placementIds = new string[placements.Keys.Count];
+        placements.Keys.CopyTo(placementIds, 0);
         // Replace the below "YOUR_APP_ID" with your App ID from the Vungle Dashboard
-        Vungle.init("YOUR_APP_ID", array);
+        Vungle.init("YOUR_APP_ID", placementIds);
         Vungle.loadAd("YOUR_PLACEMENT_ID");
         Vungle.loadAd("VUNGLE_PLACEMENT_ID");
 
