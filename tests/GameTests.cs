@@ -10,8 +10,8 @@ using Xunit;
 [assembly: CollectionBehavior (DisableTestParallelization = true)]
 
 /// <summary>
-/// One test a job of ../shared/JOBS.md, then the rules the jobs rest on. Scenes are built and
-/// frames run by the example's Engine, and buttons are clicked by name, as the program does.
+/// One test a job, then the rules the jobs rest on. Scenes are built and frames run by the
+/// example's Engine, and buttons are clicked by name, as the program does.
 /// </summary>
 [Collection ("Engine")]
 public class GameTests
@@ -57,7 +57,7 @@ public class GameTests
 	// Main menu
 
 	[Fact]
-	public void M1_MenuOpensOnTheMainPanelWithTheAdsSetUp ()
+	public void MenuOpensOnTheMainPanelWithTheAdsSetUp ()
 	{
 		Fresh ();
 		PlayerPrefs.SetInt ("CASH", 700);
@@ -74,7 +74,7 @@ public class GameTests
 	}
 
 	[Fact]
-	public void M2_LevelPagesSwapPanelsAndBanners ()
+	public void LevelPagesSwapPanelsAndBanners ()
 	{
 		Fresh ();
 		Assert.Contains ("shown Banner TOP_RIGHT", Run ("click PlayButton"));
@@ -91,7 +91,7 @@ public class GameTests
 	}
 
 	[Fact]
-	public void M3_SavedLevelUnlockHidesItsLock ()
+	public void SavedLevelUnlockHidesItsLock ()
 	{
 		Fresh ();
 		PlayerPrefs.SetInt ("Level05", 1);
@@ -100,7 +100,7 @@ public class GameTests
 	}
 
 	[Fact]
-	public void M4_LevelButtonLandsInThatLevelThroughTheLoadingScene ()
+	public void LevelButtonLandsInThatLevelThroughTheLoadingScene ()
 	{
 		Fresh ();
 		Run ("click PlayButton", "click Level01", "wait 0.02");
@@ -112,7 +112,7 @@ public class GameTests
 	}
 
 	[Fact]
-	public void M4_LockedLevelsAndMissingVehiclesKeepTheMenu ()
+	public void LockedLevelsAndMissingVehiclesKeepTheMenu ()
 	{
 		Fresh ();
 		Run ("click Level02", "click Level20", "wait 0.02");
@@ -135,7 +135,7 @@ public class GameTests
 	}
 
 	[Fact]
-	public void M5_LoadingSceneLoadsTheLevelToLoad ()
+	public void LoadingSceneLoadsTheLevelToLoad ()
 	{
 		Fresh ();
 		MainMenuScript.LevelToLoad = 12;
@@ -145,7 +145,7 @@ public class GameTests
 	}
 
 	[Fact]
-	public void M6_GarageShowsEachVehicleAndWraps ()
+	public void GarageShowsEachVehicleAndWraps ()
 	{
 		Fresh ();
 		PlayerPrefs.SetInt ("VEHICLE3", 1);
@@ -165,7 +165,7 @@ public class GameTests
 	}
 
 	[Fact]
-	public void M7_BuyingNeedsTheCostAndSelectingSavesTheChoice ()
+	public void BuyingNeedsTheCostAndSelectingSavesTheChoice ()
 	{
 		Fresh ();
 		PlayerPrefs.SetInt ("CASH", 3100);
@@ -196,7 +196,7 @@ public class GameTests
 	}
 
 	[Fact]
-	public void M8_SettingsSetTheQualityLevel ()
+	public void SettingsSetTheQualityLevel ()
 	{
 		Fresh ();
 		Run ("click SettingsButton");
@@ -211,7 +211,7 @@ public class GameTests
 	}
 
 	[Fact]
-	public void M9_ExitAsksFirstAfterAVungleAd ()
+	public void ExitAsksFirstAfterAVungleAd ()
 	{
 		Fresh ();
 		Assert.Contains ("Vungle YOUR_PLACEMENT_ID: ad shown", Run ("click ExitButton"));
@@ -222,7 +222,7 @@ public class GameTests
 	}
 
 	[Fact]
-	public void M10_LinksOpenTheirAddresses ()
+	public void LinksOpenTheirAddresses ()
 	{
 		Fresh ();
 		string printed = Run ("click MoreButton", "click RateUs", "click PrivacyPolicyButton");
@@ -234,7 +234,7 @@ public class GameTests
 	// A level
 
 	[Fact]
-	public void G1_LevelStartsOnItsObjectiveAndTheSavedControl ()
+	public void LevelStartsOnItsObjectiveAndTheSavedControl ()
 	{
 		Fresh ();
 		PlayerPrefs.SetInt ("Control", 2);
@@ -251,7 +251,7 @@ public class GameTests
 	}
 
 	[Fact]
-	public void G2_CountdownLabelAndGameOverAtZero ()
+	public void CountdownLabelAndGameOverAtZero ()
 	{
 		Fresh (1);
 		Level.GamePlayTimer = 125.4f + Engine.FrameTime;
@@ -268,7 +268,7 @@ public class GameTests
 	}
 
 	[Fact]
-	public void G3_SwitchControlCyclesAndSetsTheSteering ()
+	public void SwitchControlCyclesAndSetsTheSteering ()
 	{
 		Fresh (1);
 		var steps = new[] { (3, true, false), (1, false, true), (2, false, false), (3, true, false) };
@@ -281,7 +281,7 @@ public class GameTests
 	}
 
 	[Fact]
-	public void G4_PauseFreezesTheCountdownUntilContinue ()
+	public void PauseFreezesTheCountdownUntilContinue ()
 	{
 		Fresh (1);
 		Run ("click CloseObjectiveButton", "click PauseButton");
@@ -296,7 +296,7 @@ public class GameTests
 	}
 
 	[Fact]
-	public void G5_EscapeOpensTheQuitPanel ()
+	public void EscapeOpensTheQuitPanel ()
 	{
 		Fresh (1);
 		Run ("click CloseObjectiveButton", "escape");
@@ -309,7 +309,7 @@ public class GameTests
 	}
 
 	[Fact]
-	public void G6_CompletionUnlocksTheNextLevelAndPaysOnce ()
+	public void CompletionUnlocksTheNextLevelAndPaysOnce ()
 	{
 		Fresh ();
 		PlayerPrefs.SetInt ("CASH", 700);
@@ -333,7 +333,7 @@ public class GameTests
 	}
 
 	[Fact]
-	public void G7_GameOverShowsItsPanelsAfterTheDelay ()
+	public void GameOverShowsItsPanelsAfterTheDelay ()
 	{
 		Fresh (1);
 		Level.GamePlayTimer = 0.01f;
@@ -347,7 +347,7 @@ public class GameTests
 	}
 
 	[Fact]
-	public void G8_RestartNextAndHomeLeaveTheLevel ()
+	public void RestartNextAndHomeLeaveTheLevel ()
 	{
 		Fresh (7);
 		var level = Level;
@@ -399,7 +399,7 @@ public class GameTests
 	// Loading zone, marker and minimap
 
 	[Fact]
-	public void Z1_SlowTruckInTheZoneLoadsThenCompletes ()
+	public void SlowTruckInTheZoneLoadsThenCompletes ()
 	{
 		Fresh (1);
 		Run ("click CloseObjectiveButton", "enter", "wait 2.5");
@@ -412,7 +412,7 @@ public class GameTests
 	}
 
 	[Fact]
-	public void Z1_SpeedLimitsAndDrain ()
+	public void SpeedLimitsAndDrain ()
 	{
 		Fresh (1);
 		Run ("speed 4", "enter", "wait 1");
@@ -427,7 +427,7 @@ public class GameTests
 	}
 
 	[Fact]
-	public void R1_MarkerTurnsTwoDegreesAFrame ()
+	public void MarkerTurnsTwoDegreesAFrame ()
 	{
 		Fresh (1);
 		Run ("wait 0.1");
@@ -435,7 +435,7 @@ public class GameTests
 	}
 
 	[Fact]
-	public void N1_TruckIconIsOnTheMinimapWhileInTheLevel ()
+	public void TruckIconIsOnTheMinimapWhileInTheLevel ()
 	{
 		Fresh (1);
 		var mapObject = Assert.Single (MinimapController.mapObjects);
