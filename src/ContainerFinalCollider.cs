@@ -19,7 +19,7 @@ public class ContainerFinalCollider : MonoBehaviour {
 	}
 	// Use this for initialization
 	void Start () {
-		// The bar stays enabled until a full load finishes. It is also hidden when loading starts.
+		// The bar stays enabled until a full load finishes.
 		ProgressBar.enabled = true;
 		_isLoad = false;
 		MainCamera.SetActive (true);
